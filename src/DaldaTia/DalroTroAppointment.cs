@@ -186,16 +186,16 @@ namespace DaldaTia
             }
         }
 
-        private DateTime? _mxOccurrenceDateTime = null;
+        private DateTime? _maxOccurrenceDateTime = null;
         public DateTime? MaxOccurrenceDateTime
         {
             get
             {
-                return _mxOccurrenceDateTime;
+                return _maxOccurrenceDateTime;
             }
             set
             {
-                _mxOccurrenceDateTime = value;
+                _maxOccurrenceDateTime = value;
                 OnPropertyChanged("MaxOccurrenceDateTime");
             }
         }
