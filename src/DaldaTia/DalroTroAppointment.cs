@@ -419,7 +419,7 @@ namespace DaldaTia
         /// DrivingTime, Mileage and the promise times do not raise PropertyChanged, so bound views
         /// are not told when they change.
         /// </summary>
-        private TimeSpan _DrivingTime = new TimeSpan(0);
+        private TimeSpan _DrivingTime = TimeSpan.Zero;
         public TimeSpan DrivingTime
         {
             get { return _DrivingTime; }

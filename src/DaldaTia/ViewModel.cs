@@ -55,9 +55,8 @@ namespace DaldaTia
             MyXamScheduleDataManager = new XamScheduleDataManager();
             MyXamScheduleDataManager.DataConnector = MyListScheduleDataConnector;
 
-            TimeRange newTimeRange = new TimeRange(TimeSpan.Parse("7:00:00"), TimeSpan.Parse("17:00:00"));
             MyXamScheduleDataManager.Settings = new ScheduleSettings();
-            MyXamScheduleDataManager.Settings.WorkingHours = new WorkingHoursCollection(newTimeRange);
+            MyXamScheduleDataManager.Settings.WorkingHours = new WorkingHoursCollection(new TimeRange(TimeSpan.Parse("7:00:00"), TimeSpan.Parse("17:00:00")));
             // The group is registered while still empty; the loop at the end of the constructor
             // fills it.
             MyXamScheduleDataManager.CalendarGroups.Add(DefaultCalendarGroup);
@@ -91,7 +90,7 @@ namespace DaldaTia
                     DalroTroAppointment myDalroTroAppointment;
                     myDalroTroAppointment = new DalroTroAppointment();
                     myDalroTroAppointment.Id = Guid.NewGuid().ToString();
-                    myDalroTroAppointment.Subject = myResourceCalendar.Name.ToString() + " Service Call " + i;
+                    myDalroTroAppointment.Subject = myResourceCalendar.Name + " Service Call " + i;
                     myDalroTroAppointment.OwningCalendarId = myResourceCalendar.Id;
                     myDalroTroAppointment.OwningResourceId = sDispatcher.Id;
                     myDalroTroAppointment.IsTimeZoneNeutral = true;
